@@ -12,12 +12,13 @@ namespace Host
 		DataRow Find(string tableName, ColumnValuePair primaryKey) =>
 			Tables[tableName].Rows.Cast<DataRow>().First(row => Equals(row[primaryKey.ColumnName], primaryKey.Value));
 
-		static void Set(DataRow row, Dictionary<string, object> values)
+		static DataRow Set(DataRow row, Dictionary<string, object> values)
 		{
 			foreach (var pair in values)
 			{
 				row[pair.Key] = pair.Value;
 			}
+			return row;
 		}
 
 		public Dictionary<string, object> GetTableData(string tableName, ColumnValuePair primaryKey)
@@ -35,7 +36,7 @@ namespace Host
 			Tables[tableName].Rows.Remove(Find(tableName, primaryKey));
 
 		public void AddTableData(string tableName, Dictionary<string, object> newValues) =>
-			Set(Tables[tableName].Rows.Add(), newValues);
+			Tables[tableName].Rows.Add(Set(Tables[tableName].NewRow(), newValues));
 
 		public void ModifyTablesData(Dictionary<string, ModifyData> modifyData)
 		{
