@@ -7,10 +7,10 @@ namespace GrapeCity.Forguncy.ServerApi
 	{
 		public ScheduleApiAttribute(string startWhen, string interval)
 		{
-			var validInterval = TimeSpan.TryParse(interval, out TimeSpan sp);
+			var validInterval = TimeSpan.TryParse(interval, out TimeSpan intervalSpan);
 			var validStartWhen = TimeSpan.TryParse(startWhen, out TimeSpan start);
 			StartWhen = start;
-			Interval = sp;
+			Interval = intervalSpan;
 			// An empty or unparsable startWhen means the job starts when the server starts, and
 			// StartWhen stays TimeSpan.Zero.
 			StartWhenServerStart = !validStartWhen;
